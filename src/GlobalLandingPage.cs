@@ -67,7 +67,10 @@ namespace GlobalLandingPage
         [CodedStep(@"Check Disclaimer Test Size")]
         public void GlobalLandingPage_Check_Content_Disclaimer_Size_CodedStep()
         {
-            
+            HtmlDiv disclaimer = Pages.FendeTro0.ContentDisclaimer;
+            Assert.IsTrue(disclaimer != null, " content_disclaimer div error: not found");
+            // The disclaimer text must not be empty; its size goes into the message.
+            Assert.IsTrue(disclaimer.TextContent.Length > 0, " content_disclaimer text size error: " + disclaimer.TextContent.Length);
 		} //public void GlobalLandingPage_Check_Content_Disclaimer_Size_CodedStep()
     }
 }

@@ -69,6 +69,15 @@ namespace GlobalLandingPage
             Assert.Equal(message, Failure(Open("<html><body>" + html + "</body></html>").GlobalLandingPage_Check_country_box_CodedStep));
         }
 
+        [Theory]
+        [InlineData("disclaimer.html", null)]
+        [InlineData("<div class=\"disclaimer_box_panel\"><div class=\"content_disclaimer\"></div></div>", " content_disclaimer text size error: 0")]
+        [InlineData("<div class=\"disclaimer_box_panel\"></div>", " content_disclaimer div error: not found")]
+        public void DisclaimerStepChecksTheTextSize(string page, string message)
+        {
+            Assert.Equal(message, Failure(Open(page).GlobalLandingPage_Check_Content_Disclaimer_Size_CodedStep));
+        }
+
         [Fact]
         public void FendeTroFindsItsControlsOnTheSite()
         {

@@ -15,6 +15,14 @@ namespace ArtOfTest.WebAii.Controls.HtmlControls
         {
             get { return new Find(_element._node); }
         }
+
+        /// <summary>
+        /// The element's text, its descendants' included.
+        /// </summary>
+        public string TextContent
+        {
+            get { return Find.TextOf(_element._node); }
+        }
     }
 
     public class HtmlDiv : HtmlControl { }
