@@ -70,7 +70,8 @@ namespace GlobalLandingPage
             HtmlDiv disclaimer = Pages.FendeTro0.ContentDisclaimer;
             Assert.IsTrue(disclaimer != null, " content_disclaimer div error: not found");
             // The disclaimer text must not be empty; its size goes into the message.
-            Assert.IsTrue(disclaimer.TextContent.Length > 0, " content_disclaimer text size error: " + disclaimer.TextContent.Length);
+            int size = disclaimer.TextContent.Length;
+            Assert.IsTrue(size > 0, " content_disclaimer text size error: " + size);
 		} //public void GlobalLandingPage_Check_Content_Disclaimer_Size_CodedStep()
     }
 }
